@@ -17,10 +17,10 @@ namespace ActualizacoesClientFENLARIA {
 			conf = new ClientConfig();
 
 			eLvwLog.MultiSelect = true;
-			eLvwLog.AppendColumn("App", "Aplicação", 326, HorizontalAlignment.Left, ColumnType.Text, 0, "");
-			eLvwLog.AppendColumn("DateUpdated", "Dt. Atualização", 127, HorizontalAlignment.Left, ColumnType.DateTime, 0, "yyyy-MM-dd HH:mm:ss");
+			eLvwLog.AppendColumn("App", "Aplicação", 326, HorizontalAlignment.Left, ColumnType.colString, 0, "");
+			eLvwLog.AppendColumn("DateUpdated", "Dt. Atualização", 127, HorizontalAlignment.Left, ColumnType.colDateTime, 0, "yyyy-MM-dd HH:mm:ss");
 			// Zero-width column that holds the row id. Deletion reads the id from here.
-			eLvwLog.AppendColumn("NumRegisto", "NumRegisto", 0, HorizontalAlignment.Right, ColumnType.Number, 0, "", true);
+			eLvwLog.AppendColumn("NumRegisto", "NumRegisto", 0, HorizontalAlignment.Right, ColumnType.colValor, 0, "", true);
 
 			// Carregar a Combobox com as Aplicações
 			StringBuilder lsb = new StringBuilder();
