@@ -77,9 +77,14 @@ namespace MimeVio
             return path;
         }
 
+        /// <summary>
+        /// Enlist=False: the parts never use System.Transactions, and a connection opened inside a
+        /// WCF call under Mono would otherwise join an ambient transaction that never ends and keep
+        /// the database locked.
+        /// </summary>
         public static string getSQLiteConnectionstr(string path)
         {
-            return string.Format("Data Source={0};Version=3;", path);
+            return string.Format("Data Source={0};Version=3;Enlist=False;", path);
         }
 
         /// <summary>

@@ -37,7 +37,7 @@ namespace ActualizacoesClient
                     bResult = true;// Check if update needed
                 }
             }
-            else if (FilePath.Trim().ToLower().Equals("wsuporte.exe") || FilePath.Trim().ToLower().Equals("elsifwactualizacoes.exe"))
+            else if (FilePath.Trim().ToLower().Equals("wsuporte.exe") || FilePath.Trim().ToLower().Equals("jalridorwactualizacoes.exe"))
             {
                 //then check diferent datas
                 DateTime lastUpdateHistory = getLastUpdateDate(FilePath);
@@ -276,7 +276,7 @@ namespace ActualizacoesClient
                         cmd.ExecuteNonQuery();
                         if (m_jalridor_log) MainMod.WriteEventLog(new Exception(String.Format("Insert Into UpdateLog (App, DateUpdated) ")), "ActualizacoesClient", "UpdateSuporte", "", EventLogEntryType.FailureAudit);
 
-                        String sFile = String.Format("{0}\\JalridorServiceUpdater.exe", Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location));
+                        String sFile = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "JalridorServiceUpdater.exe");
                         String args = String.Format("\"{0}|{1}|{2}|{3}\"", "", localFileFull, "10", "10");
 						
                         Process pr = Process.Start(sFile, args);					
@@ -407,7 +407,7 @@ namespace ActualizacoesClient
                         cmd.ExecuteNonQuery();
                         if (m_jalridor_log) MainMod.WriteEventLog(new Exception(String.Format("Insert Into UpdateLog (App, DateUpdated)")), "ActualizacoesClient", "UpdateClient", "", EventLogEntryType.FailureAudit);
                         
-                        String sFile = String.Format("{0}\\JalridorServiceUpdater.exe", Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location));
+                        String sFile = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "JalridorServiceUpdater.exe");
                         String args = String.Format("\"{0}|{1}|{2}|{3}\"", "SeltaVel", localFileFull, "10", "10");
 
                         if (m_jalridor_log) MainMod.WriteEventLog(new Exception(String.Format("start JalridorServiceUpdater.exe {0}", args)), "ActualizacoesClient", "UpdateClient", "", EventLogEntryType.FailureAudit);

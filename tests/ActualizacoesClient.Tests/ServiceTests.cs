@@ -1,0 +1,149 @@
+using System;
+using System.Data.SQLite;
+using System.IO;
+using MimeVio;
+using MimeVio.ActualizacoesClient;
+using Xunit;
+
+namespace ActualizacoesClient.Tests
+{
+    // J6: o serviço tal como Program/SeltaVel o aloja, chamado pelo cliente da biblioteca
+    public class ServiceTests : IClassFixture<ServiceFixture>
+    {
+        static readonly DateTime Published = new DateTime(2026, 6, 1, 10, 0, 0);
+        readonly ServiceFixture mService;
+
+        public ServiceTests(ServiceFixture service)
+        {
+            mService = service;
+        }
+
+        string OnServer(string name)
+        {
+            return Path.Combine(mService.ServerFolder, name);
+        }
+
+        static long LogRows(string app)
+        {
+            using (SQLiteConnection con = new SQLiteConnection(new ClientConfig().ConnectionString))
+            {
+                con.Open();
+                SQLiteCommand cmd = new SQLiteCommand("Select Count(*) from UpdateLog Where App=@App", con);
+                cmd.Parameters.AddWithValue("@App", app);
+                return (long)cmd.ExecuteScalar();
+            }
+        }
+
+        static void Log(string app, string date)
+        {
+            using (SQLiteConnection con = new SQLiteConnection(new ClientConfig().ConnectionString))
+            {
+                con.Open();
+                SQLiteCommand cmd = new SQLiteCommand("Insert Into UpdateLog (App, DateUpdated) values (@App, @Date)", con);
+                cmd.Parameters.AddWithValue("@App", app);
+                cmd.Parameters.AddWithValue("@Date", date);
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        [Fact]
+        public void CheckUpdateComparesVersionsAndLastUpdateDates()
+        {
+            ServiceFixture.MakeApp(OnServer("App.exe"), "1.3.0.0", Published);
+            string local = Path.Combine(mService.WorkFolder, "App.exe");
+            ActualizacoesClientSRVClient client = mService.Client();
+
+            ServiceFixture.MakeApp(local, "1.2.0.0", Published);
+            Assert.True(client.CheckUpdate(local));
+            ServiceFixture.MakeApp(local, "1.3.0.0", Published);
+            Assert.False(client.CheckUpdate(local));
+
+            foreach (string name in new[] { "WSuporte.exe", "JalridorWActualizacoes.exe" })
+            {
+                ServiceFixture.MakeApp(OnServer(name), "1.0.0.0", Published);
+                Log(name, "2026-05-31T10:00:00.00");
+                Assert.True(client.CheckUpdate(name));
+                Log(name, "2026-06-01T10:00:00.00");
+                Assert.False(client.CheckUpdate(name));
+            }
+            client.Close();
+        }
+
+        [Fact]
+        public void UpdateFileReplacesTheLocalFileInChunks()
+        {
+            byte[] data = new byte[150000];
+            new Random(7).NextBytes(data);
+            File.WriteAllBytes(OnServer("Dados.bin"), data);
+            File.SetLastWriteTime(OnServer("Dados.bin"), Published);
+            string local = Path.Combine(mService.WorkFolder, "Dados.bin");
+            File.WriteAllBytes(local, new byte[10]);
+
+            ActualizacoesClientSRVClient client = mService.Client();
+            client.UpdateFile(local);
+            client.Close();
+
+            Assert.Equal(data, File.ReadAllBytes(local));
+            Assert.Equal(Published, File.GetLastWriteTime(local));
+            Assert.False(File.Exists(local + "_temp"));
+        }
+
+        [Fact]
+        public void UpdateSuporteAndUpdateClientDownloadLogAndRunTheUpdaterOnce()
+        {
+            string kill = MainMod.getFileNameKillClientMonitor();
+            ActualizacoesClientSRVClient client = mService.Client();
+            foreach (string name in new[] { "WSuporte.exe", "JalridorWActualizacoes.exe" })
+            {
+                ServiceFixture.MakeApp(OnServer(name), "2.0.0.0", Published.AddDays(1));
+                File.Delete(kill);
+                long rows = LogRows(name);
+
+                int result = name == "WSuporte.exe" ? client.UpdateSuporte() : client.UpdateClient();
+
+                Assert.Equal(-1, result);
+                Assert.Equal(File.ReadAllBytes(OnServer(name)), File.ReadAllBytes(Path.Combine(client.getTempPath(), name)));
+                Assert.Equal(rows + 1, LogRows(name));
+                Assert.True(TestFolder.WaitFor(() => File.Exists(kill), 15));
+                Assert.True(File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name)));
+                File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name));
+
+                result = name == "WSuporte.exe" ? client.UpdateSuporte() : client.UpdateClient();
+                Assert.Equal(0, result);
+                Assert.Equal(rows + 1, LogRows(name));
+            }
+            File.Delete(kill);
+            client.Close();
+        }
+
+        [Fact]
+        public void ServerDownGivesMinusOneNullAndStopsChecking()
+        {
+            string local = ServiceFixture.MakeApp(Path.Combine(mService.WorkFolder, "Velha.exe"), "1.0.0.0", Published);
+            ServiceFixture.MakeApp(OnServer("Velha.exe"), "1.1.0.0", Published);
+            mService.SaveConfig(ServiceFixture.ServerPort + 9);
+            try
+            {
+                ActualizacoesClientSRVClient client = mService.Client();
+                Assert.Equal(-1, client.getFileSizeInBytes(local));
+                Assert.Null(client.getAppIcon("Velha.exe"));
+                client.Close();
+
+                using (ActualizacoesClientDLL dll = new ActualizacoesClientDLL())
+                {
+                    Assert.False(dll.checkForUpdate(local));
+                    mService.SaveConfig(ServiceFixture.ServerPort);
+                    Assert.False(dll.checkForUpdate(local));
+                }
+                using (ActualizacoesClientDLL dll = new ActualizacoesClientDLL())
+                {
+                    Assert.True(dll.checkForUpdate(local));
+                }
+            }
+            finally
+            {
+                mService.SaveConfig(ServiceFixture.ServerPort);
+            }
+        }
+    }
+}
