@@ -46,6 +46,7 @@ namespace ActualizacoesClient
                     bResult = true;// Check if update needed
                 }
             }
+            client.Close();
             return bResult;
         }
 
@@ -192,6 +193,7 @@ namespace ActualizacoesClient
             {
                 ActualizacoesServerClient client = MainMod.BuildActualizacoesServerClient(conf.ServerName, conf.ServerPort, conf.Timeout);
                 bResult = client.getAppIcon(fileName);
+                client.Close();
             }
             catch
             {

@@ -13,7 +13,12 @@ namespace ActualizacoesClientMonitor
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new frmMonitor(args[0]));
+            frmMonitor monitor = new frmMonitor(args[0]);
+            // Under Mono the quit message of a Close made from the file watcher's handler is taken by
+            // its nested DoEvents, and Application.Run would never return; nothing is left to do once
+            // the window has closed.
+            monitor.FormClosed += delegate { Environment.Exit(0); };
+            Application.Run(monitor);
         }
     }
 }

@@ -7,12 +7,14 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.ServiceModel;
+using System.ServiceModel.Channels;
+using System.ServiceModel.Description;
 using MimeVio;
 using MimeVio.ActualizacoesServer;
 
 namespace ActualizacoesServer
 {
-    [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, ConcurrencyMode = ConcurrencyMode.Multiple)]
+    [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single)]
     public class FolderServer : IActualizacoesServer
     {
         private string mFolder;
@@ -84,7 +86,14 @@ namespace ActualizacoesServer
             int port = args.Length > 1 ? int.Parse(args[1]) : 10000;
 
             ServiceHost host = new ServiceHost(new FolderServer(folder));
-            host.AddServiceEndpoint(typeof(IActualizacoesServer), MainMod.BuildNetTcpBinding(60), string.Format("net.tcp://localhost:{0}/ActualizacoesServer", port));
+            // o serviço não fecha todos os clientes que abre: as sessões abertas não podem esgotar o
+            // limite de sessões (10 por omissão no Mono), senão novas ligações ficam à espera
+            host.Description.Behaviors.Add(new ServiceThrottlingBehavior { MaxConcurrentSessions = 1000, MaxConcurrentCalls = 1000, MaxConcurrentInstances = 1000 });
+            // O Mono espera por uma ligação durante o ReceiveTimeout do binding e pode perder o aviso de uma
+            // que chega nesse momento: um CustomBinding leva o ReceiveTimeout até ao listener e limita a espera.
+            CustomBinding binding = new CustomBinding(MainMod.BuildNetTcpBinding(60));
+            binding.ReceiveTimeout = TimeSpan.FromSeconds(20);
+            host.AddServiceEndpoint(typeof(IActualizacoesServer), binding, string.Format("net.tcp://localhost:{0}/ActualizacoesServer", port));
             host.Open();
             Console.WriteLine("ActualizacoesServer: {0} em net.tcp://localhost:{1}/ActualizacoesServer", folder, port);
             // corre até o processo ser terminado

@@ -1,3 +1,4 @@
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using MimeVio;
@@ -25,7 +26,7 @@ namespace ActualizacoesClient.Tests
             File.WriteAllBytes(target, new byte[0]);
             string followUp = Path.Combine(folder, "seguinte.sh");
             File.WriteAllText(followUp, "#!/bin/sh\ntouch \"$0.started\"\n");
-            System.Diagnostics.Process.Start("chmod", "+x " + followUp).WaitForExit();
+            Process.Start("chmod", "+x " + followUp).WaitForExit();
 
             MainMod.startMonitor(target, 200000, true, false, followUp, 0, icon, "");
             Assert.False(TestFolder.WaitFor(() => !File.Exists(icon), 3));
@@ -36,6 +37,15 @@ namespace ActualizacoesClient.Tests
 
             Assert.True(TestFolder.WaitFor(() => !File.Exists(icon), 15));
             Assert.True(TestFolder.WaitFor(() => File.Exists(followUp + ".started"), 15));
+            Assert.True(TestFolder.WaitFor(() => !Running(folder), 15));
+        }
+
+        // um monitor cujo argumento nomeia a pasta do teste ainda corre
+        static bool Running(string folder)
+        {
+            Process pgrep = Process.Start(new ProcessStartInfo("pgrep", string.Format("-f \"ActualizacoesClientMonitor.exe {0}\"", folder)) { UseShellExecute = false });
+            pgrep.WaitForExit();
+            return pgrep.ExitCode == 0;
         }
 
         [Fact]

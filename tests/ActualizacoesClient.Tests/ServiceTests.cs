@@ -69,10 +69,29 @@ namespace ActualizacoesClient.Tests
             client.Close();
         }
 
+        // J1: a biblioteca tal como a aplicação a usa
+        [Fact]
+        public void CheckForUpdateTellsAnOlderBuildFromTheSameBuild()
+        {
+            ServiceFixture.MakeApp(OnServer("Programa.exe"), "2.1.0.0", Published);
+            string local = Path.Combine(mService.WorkFolder, "Programa.exe");
+
+            ServiceFixture.MakeApp(local, "2.0.0.0", Published);
+            using (ActualizacoesClientDLL dll = new ActualizacoesClientDLL())
+            {
+                Assert.True(dll.checkForUpdate(local));
+            }
+            ServiceFixture.MakeApp(local, "2.1.0.0", Published);
+            using (ActualizacoesClientDLL dll = new ActualizacoesClientDLL())
+            {
+                Assert.False(dll.checkForUpdate(local));
+            }
+        }
+
         [Fact]
         public void UpdateFileReplacesTheLocalFileInChunks()
         {
-            byte[] data = new byte[150000];
+            byte[] data = new byte[MainMod.chunkDownloadSize + 4464];
             new Random(7).NextBytes(data);
             File.WriteAllBytes(OnServer("Dados.bin"), data);
             File.SetLastWriteTime(OnServer("Dados.bin"), Published);
@@ -134,10 +153,6 @@ namespace ActualizacoesClient.Tests
                     Assert.False(dll.checkForUpdate(local));
                     mService.SaveConfig(ServiceFixture.ServerPort);
                     Assert.False(dll.checkForUpdate(local));
-                }
-                using (ActualizacoesClientDLL dll = new ActualizacoesClientDLL())
-                {
-                    Assert.True(dll.checkForUpdate(local));
                 }
             }
             finally
