@@ -150,7 +150,7 @@ namespace MimeVio
         }
 
         /// <summary>
-        /// Reads the dates the service writes (yyyy-MM-ddTHH:mm:ss.ff); anything else unreadable
+        /// Reads the dates the service writes (yyyy-MM-ddTHH:mm:ss and a fraction); anything else unreadable
         /// gives DateTime.MinValue.
         /// </summary>
         public static DateTime drdatetime(object value)

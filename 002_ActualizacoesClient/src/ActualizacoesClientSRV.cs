@@ -274,7 +274,7 @@ namespace ActualizacoesClient
                     if (fDownload)
                     {
                         cmd.CommandText = "Insert Into UpdateLog (App, DateUpdated) values (@AppID, @DateUpdated)";
-                        cmd.Parameters.Add("@DateUpdated", System.Data.DbType.String).Value = write.ToString("yyyy-MM-ddTHH:mm:ss.ff");
+                        cmd.Parameters.Add("@DateUpdated", System.Data.DbType.String).Value = write.ToString("yyyy-MM-ddTHH:mm:ss.fffffff");
                         cmd.ExecuteNonQuery();
                         if (m_jalridor_log) MainMod.WriteEventLog(new Exception(String.Format("Insert Into UpdateLog (App, DateUpdated) ")), "ActualizacoesClient", "UpdateSuporte", "", EventLogEntryType.FailureAudit);
 
@@ -405,7 +405,7 @@ namespace ActualizacoesClient
                     if (fDownload)
                     {
                         cmd.CommandText = "Insert Into UpdateLog (App, DateUpdated) values (@AppID, @DateUpdated)";
-                        cmd.Parameters.Add("@DateUpdated", System.Data.DbType.String).Value = write.ToString("yyyy-MM-ddTHH:mm:ss.ff");
+                        cmd.Parameters.Add("@DateUpdated", System.Data.DbType.String).Value = write.ToString("yyyy-MM-ddTHH:mm:ss.fffffff");
                         cmd.ExecuteNonQuery();
                         if (m_jalridor_log) MainMod.WriteEventLog(new Exception(String.Format("Insert Into UpdateLog (App, DateUpdated)")), "ActualizacoesClient", "UpdateClient", "", EventLogEntryType.FailureAudit);
                         

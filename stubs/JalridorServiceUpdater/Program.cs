@@ -1,6 +1,7 @@
 // Stand-in for the updater that the service SeltaVel runs after downloading WSuporte.exe or
 // JalridorWActualizacoes.exe, with one argument "service|file|n|n". It installs the file by copying it
-// into its own folder while the "executing" marker exists, then closes the monitors (kill file).
+// into its own folder while the "executing" marker exists, then closes the monitors (kill file, kept two
+// seconds so every open monitor sees it, then deleted).
 // It stops and starts no service.
 using System;
 using System.IO;
@@ -25,6 +26,9 @@ namespace JalridorServiceUpdater
             Thread.Sleep(2000);
             File.WriteAllText(MainMod.getFileNameKillClientMonitor(), "");
             File.Delete(marker);
+            // os monitores procuram o ficheiro a cada 500 ms
+            Thread.Sleep(2000);
+            File.Delete(MainMod.getFileNameKillClientMonitor());
         }
     }
 }

@@ -69,8 +69,7 @@ namespace ActualizacoesClient.Tests
             return MainMod.BuildActualizacoesClientClient("localhost", LocalPort, 60);
         }
 
-        // Um executável com a versão de ficheiro dada e a data de escrita em segundos inteiros,
-        // a precisão com que UpdateLog guarda as datas
+        // Um executável com a versão de ficheiro dada e a data de escrita dada
         public static string MakeApp(string path, string version, DateTime written)
         {
             CompilerParameters options = new CompilerParameters();

@@ -1,6 +1,7 @@
 using System;
 using System.Data.SQLite;
 using System.IO;
+using System.Threading.Tasks;
 using MimeVio;
 using MimeVio.ActualizacoesClient;
 using Xunit;
@@ -114,24 +115,26 @@ namespace ActualizacoesClient.Tests
             ActualizacoesClientSRVClient client = mService.Client();
             foreach (string name in new[] { "WSuporte.exe", "JalridorWActualizacoes.exe" })
             {
-                ServiceFixture.MakeApp(OnServer(name), "2.0.0.0", Published.AddDays(1));
+                ServiceFixture.MakeApp(OnServer(name), "2.0.0.0", Published.AddDays(1).AddTicks(1234567));
                 File.Delete(kill);
                 long rows = LogRows(name);
 
-                int result = name == "WSuporte.exe" ? client.UpdateSuporte() : client.UpdateClient();
+                Func<int> update = () => name == "WSuporte.exe" ? client.UpdateSuporte() : client.UpdateClient();
+                Task<int> call = Task.Run(update);
 
-                Assert.Equal(-1, result);
+                // o atualizador levanta o ficheiro de fecho e retira-o antes de a chamada voltar
+                Assert.True(TestFolder.WaitFor(() => File.Exists(kill), 30));
+                Assert.True(TestFolder.WaitFor(() => !File.Exists(kill), 15));
+                Assert.Equal(-1, call.Result);
                 Assert.Equal(File.ReadAllBytes(OnServer(name)), File.ReadAllBytes(Path.Combine(client.getTempPath(), name)));
                 Assert.Equal(rows + 1, LogRows(name));
-                Assert.True(TestFolder.WaitFor(() => File.Exists(kill), 15));
+                Assert.False(client.CheckUpdate(name));
                 Assert.True(File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name)));
                 File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name));
 
-                result = name == "WSuporte.exe" ? client.UpdateSuporte() : client.UpdateClient();
-                Assert.Equal(0, result);
+                Assert.Equal(0, update());
                 Assert.Equal(rows + 1, LogRows(name));
             }
-            File.Delete(kill);
             client.Close();
         }
 
