@@ -265,11 +265,11 @@ namespace ActualizacoesClient
                         File.SetLastWriteTime(localFileFull, write);
 
                         if (m_jalridor_log) MainMod.WriteEventLog(new Exception(String.Format("set datecreation")), "ActualizacoesClient", "UpdateSuporte", "", EventLogEntryType.FailureAudit);
-                        client.Close();
                         fDownload = true;
                         if (m_jalridor_log) MainMod.WriteEventLog(new Exception(String.Format("client close exec true")), "ActualizacoesClient", "UpdateSuporte", "", EventLogEntryType.FailureAudit);
                         
                     }
+                    client.Close();
 
                     if (fDownload)
                     {
@@ -397,10 +397,10 @@ namespace ActualizacoesClient
 
                             File.SetCreationTime(localFileFull, created);
                             File.SetLastWriteTime(localFileFull, write);
-                            client.Close();
                             fDownload = true;
                         }
                     }
+                    client.Close();
 
                     if (fDownload)
                     {
