@@ -136,7 +136,7 @@ namespace ActualizacoesClient.Tests
                 Func<int> update = () => name == "WSuporte.exe" ? client.UpdateSuporte() : client.UpdateClient();
                 Task<int> call = Task.Run(update);
 
-                // o atualizador levanta o ficheiro de fecho e retira-o antes de a chamada voltar
+                // o atualizador levanta o ficheiro de fecho e retira-o dois segundos depois
                 Assert.True(TestFolder.WaitFor(() => File.Exists(kill), 30));
                 Assert.True(TestFolder.WaitFor(() => !File.Exists(kill), 15));
                 // e sai logo depois: a UpdateFile falha se um processo terminar enquanto ela percorre a lista
