@@ -96,12 +96,19 @@ namespace ActualizacoesClient
                     Process[] processlist = Process.GetProcesses();
                     for (int i = 0; i < processlist.Length; i++)
                     {
-                        if (processlist[i].ProcessName.ToLower().Equals(AppNameChanging.ToLower()))
+                        try
                         {
-                            if (processlist[i].MainModule.FileName.Trim().ToLower().Equals(FilePath.Trim().ToLower()))
+                            if (processlist[i].ProcessName.ToLower().Equals(AppNameChanging.ToLower()))
                             {
-                                fProcessFound = true;
+                                if (processlist[i].MainModule.FileName.Trim().ToLower().Equals(FilePath.Trim().ToLower()))
+                                {
+                                    fProcessFound = true;
+                                }
                             }
+                        }
+                        catch (Exception)
+                        {
+                            // Do nothing
                         }
                     }
                     if (fProcessFound)

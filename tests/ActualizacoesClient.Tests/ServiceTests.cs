@@ -35,20 +35,6 @@ namespace ActualizacoesClient.Tests
             }
         }
 
-        // Um processo com o atualizador na linha de comandos
-        static bool UpdaterRunning()
-        {
-            foreach (string dir in Directory.GetDirectories("/proc"))
-            {
-                try
-                {
-                    if (File.ReadAllText(Path.Combine(dir, "cmdline")).Contains("JalridorServiceUpdater.exe")) return true;
-                }
-                catch { }
-            }
-            return false;
-        }
-
         static void Log(string app, string date)
         {
             using (SQLiteConnection con = new SQLiteConnection(new ClientConfig().ConnectionString))
@@ -139,8 +125,6 @@ namespace ActualizacoesClient.Tests
                 // o atualizador levanta o ficheiro de fecho e retira-o dois segundos depois
                 Assert.True(TestFolder.WaitFor(() => File.Exists(kill), 30));
                 Assert.True(TestFolder.WaitFor(() => !File.Exists(kill), 15));
-                // e sai logo depois: a UpdateFile falha se um processo terminar enquanto ela percorre a lista
-                Assert.True(TestFolder.WaitFor(() => !UpdaterRunning(), 15));
                 Assert.Equal(-1, call.Result);
                 Assert.Equal(File.ReadAllBytes(OnServer(name)), File.ReadAllBytes(Path.Combine(client.getTempPath(), name)));
                 Assert.Equal(rows + 1, LogRows(name));
