@@ -143,7 +143,16 @@ namespace MimeVio
                 uint procId = 0;
                 uint threadId = GetWindowThreadProcessId(hWnd, out procId);
 
-                Process proc = Process.GetProcessById((int)procId);
+                // The process may have exited since its window was listed; such windows are skipped.
+                Process proc = null;
+                try
+                {
+                    proc = Process.GetProcessById((int)procId);
+                }
+                catch (Exception)
+                {
+
+                }
                 string filename_x = "";
                 if (proc != null)
                 {
@@ -165,6 +174,7 @@ namespace MimeVio
                     {
 
                     }
+                    proc.Dispose();
                 }
 
             }
@@ -225,7 +235,7 @@ namespace MimeVio
                     // GetTempPath already ends with a backslash, so Foo.exe gives %TEMP%\Foo.bmp
                     // for the monitor.
                     string photofilename = string.Format("{0}{1}.bmp", System.IO.Path.GetTempPath(), System.IO.Path.GetFileNameWithoutExtension(fileName));
-                    icon.Save(photofilename);
+                    if (icon != null) icon.Save(photofilename);
 
                     if (m_jalridor_log) MainMod.WriteEventLog(new Exception("save do icon"), "ActualizacoesClientDLL", "startUpdate", "", EventLogEntryType.FailureAudit);
 
@@ -307,7 +317,7 @@ namespace MimeVio
                 //start monitoring elsifserviceupdater->(callidng - wsuporte.exe)
                 string photofilename = string.Format("{0}{1}.bmp", System.IO.Path.GetTempPath(), "wsuporte");
 
-                icon.Save(photofilename);
+                if (icon != null) icon.Save(photofilename);
 
                 if (m_jalridor_log) MainMod.WriteEventLog(new Exception("save do icon"), "ActualizacoesClientDLL", "startWSuporteUpdate", "", EventLogEntryType.FailureAudit);
 
@@ -366,7 +376,7 @@ namespace MimeVio
                 // for the executable.
                 string photofilename = string.Format("{0}{1}.bmp", System.IO.Path.GetTempPath(), "JalridorWActualizacoes");
 
-                icon.Save(photofilename);
+                if (icon != null) icon.Save(photofilename);
 
                 if (m_jalridor_log) MainMod.WriteEventLog(new Exception("save do icon"), "ActualizacoesClientDLL", "startClientUpdate", "", EventLogEntryType.FailureAudit);
 
@@ -421,7 +431,7 @@ namespace MimeVio
         }
 
         /// <summary>
-        /// Close throws on a faulted channel; every exception is swallowed, so Dispose never
+        /// Close throws on a faulted channel; the channel is then aborted, so Dispose never
         /// throws.
         /// </summary>
         public void Dispose()
@@ -438,7 +448,7 @@ namespace MimeVio
             }
             catch
             {
-
+                client.Abort();
             }
         }
     }

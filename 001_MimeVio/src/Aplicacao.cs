@@ -35,12 +35,13 @@ namespace MimeVio
 
         public Aplicacao(String iFileName, String iFileDescription, DateTime iFileDateTime, Int32 iFileSize, String iFileVersion, String iParent, Bitmap iFileIcon)
         {
-            mFileName = "";
-            mFileDateTime = DateTime.MinValue;
-            mFileSize = 0;
-            mFileVersion = "";
-            mFileDescription = "";
-            mParent = "";
+            mFileName = iFileName;
+            mFileDateTime = iFileDateTime;
+            mFileSize = iFileSize;
+            mFileVersion = iFileVersion;
+            mFileDescription = iFileDescription;
+            mParent = iParent;
+            mFileIcon = iFileIcon;
             mDownloadApp = false;
         }
 
@@ -61,7 +62,7 @@ namespace MimeVio
             {
                 mDownloadApp = true;
             }
-            else if (iFileName.ToLower().StartsWith("elsifwactualizacoes.exe"))
+            else if (iFileName.ToLower().StartsWith("jalridorwactualizacoes.exe"))
             {
                 mDownloadApp = true;
             }

@@ -67,10 +67,10 @@ namespace MimeVio
 		public void SaveConfig()
 		{
 			SQLiteConnection sqLiteConn = new SQLiteConnection(mConnectionString);
+			SQLiteCommand sqLiteCmd = new SQLiteCommand();
 			try
 			{
 				sqLiteConn.Open();
-				SQLiteCommand sqLiteCmd = new SQLiteCommand();
 				sqLiteCmd.Connection = sqLiteConn;
 				sqLiteCmd.CommandText = "Select Count(NumRegisto) as Contagem from Configura";
 				int icount = MainMod.drint(sqLiteCmd.ExecuteScalar());
@@ -105,6 +105,8 @@ namespace MimeVio
 			}
 			catch (System.Exception ex)
 			{
+				sqLiteCmd.Dispose();
+				sqLiteConn.Dispose();
 				throw ex;
 			}
 			sqLiteConn.Close();
@@ -116,13 +118,14 @@ namespace MimeVio
 			// This is reset first, so it stays false if the table is empty or the read throws.
 			mPassaConfig = false;
 			SQLiteConnection sqLiteConn = new SQLiteConnection(mConnectionString);
+			SQLiteCommand sqLiteCmd = new SQLiteCommand();
+			SQLiteDataReader reader = null;
 			try
 			{
 				sqLiteConn.Open();
-				SQLiteCommand sqLiteCmd = new SQLiteCommand();
 				sqLiteCmd.Connection = sqLiteConn;
 				sqLiteCmd.CommandText = "Select * from Configura";
-				SQLiteDataReader reader = sqLiteCmd.ExecuteReader();
+				reader = sqLiteCmd.ExecuteReader();
 				// Only the first row is used. With no row, the fields keep their defaults or
 				// earlier values and PassaConfig stays false.
 				if (reader.Read())
@@ -139,6 +142,9 @@ namespace MimeVio
 			}
 			catch (System.Exception ex)
 			{
+				if (reader != null) reader.Dispose();
+				sqLiteCmd.Dispose();
+				sqLiteConn.Dispose();
 				throw ex;
 			}
 			sqLiteConn.Close();

@@ -70,7 +70,8 @@ namespace ActualizacoesClientMonitor
                 MainMod.CenterParentForm(this, WindowHandle);
 
 
-                this.picAppIcon.Load(mIconFileName);
+                // With no icon file (the icon request failed) the picture stays empty.
+                if (File.Exists(mIconFileName)) this.picAppIcon.Load(mIconFileName);
 
                 this.Show();
 

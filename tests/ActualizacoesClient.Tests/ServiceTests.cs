@@ -1,7 +1,10 @@
 using System;
 using System.Data.SQLite;
+using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Threading.Tasks;
+using System.Windows.Forms;
 using MimeVio;
 using MimeVio.ActualizacoesClient;
 using Xunit;
@@ -86,6 +89,38 @@ namespace ActualizacoesClient.Tests
             using (ActualizacoesClientDLL dll = new ActualizacoesClientDLL())
             {
                 Assert.False(dll.checkForUpdate(local));
+            }
+        }
+
+        // J2: Modulo.dll pede o ícone Modulo.exe, que o servidor não tem; a atualização segue sem ícone
+        [Fact]
+        public void StartUpdateWithoutIconReplacesTheFileAfterConfirmation()
+        {
+            byte[] data = new byte[3000];
+            new Random(3).NextBytes(data);
+            File.WriteAllBytes(OnServer("Modulo.dll"), data);
+            string local = Path.Combine(mService.WorkFolder, "Modulo.dll");
+            File.WriteAllBytes(local, new byte[10]);
+
+            // carrega em Atualizar, e fecha qualquer aviso, a partir do ciclo da janela modal
+            Timer confirm = new Timer();
+            confirm.Interval = 500;
+            confirm.Tick += delegate { foreach (Form form in Application.OpenForms.Cast<Form>().ToArray()) form.DialogResult = DialogResult.OK; };
+            confirm.Start();
+            try
+            {
+                using (ActualizacoesClientDLL dll = new ActualizacoesClientDLL())
+                {
+                    Assert.Equal(-1, dll.startUpdate(local, 0));
+                }
+                Assert.True(TestFolder.WaitFor(() => !File.Exists(local + "_temp"), 30));
+                Assert.Equal(data, File.ReadAllBytes(local));
+            }
+            finally
+            {
+                confirm.Stop();
+                // no fim o monitor não consegue arrancar Modulo.dll
+                Process.Start(new ProcessStartInfo("pkill", string.Format("-f \"ActualizacoesClientMonitor.exe {0}\"", local)) { UseShellExecute = false }).WaitForExit();
             }
         }
 
