@@ -448,7 +448,9 @@ namespace MimeVio
             }
             catch
             {
-                client.Abort();
+                // Under Mono a channel that never reached the service is still Created, and
+                // Abort would try to reach it again.
+                if (client.State != System.ServiceModel.CommunicationState.Created) client.Abort();
             }
         }
     }

@@ -32,7 +32,8 @@ namespace ActualizacoesClient
                 FileVersionInfo versionInfo = FileVersionInfo.GetVersionInfo(FilePath);
                 String localVer = String.Format("{0}.{1}.{2}", versionInfo.FileMajorPart.ToString(), versionInfo.FileMinorPart.ToString(), versionInfo.FilePrivatePart.ToString());
                 String serverVer = client.getFileVersion(FileName);
-                if (localVer.CompareTo(serverVer) < 0)
+                Version serverVersion;
+                if (Version.TryParse(serverVer, out serverVersion) && new Version(localVer).CompareTo(serverVersion) < 0)
                 {
                     bResult = true;// Check if update needed
                 }
@@ -55,6 +56,7 @@ namespace ActualizacoesClient
             bool bResult = false;
             if (m_jalridor_log) MainMod.WriteEventLog(new Exception(String.Format("Inicio UpdateFile({0})", FilePath)), "ActualizacoesClient", "UpdateFile", "", EventLogEntryType.FailureAudit);
             ActualizacoesServerClient client = MainMod.BuildActualizacoesServerClient(conf.ServerName, conf.ServerPort, conf.Timeout);
+            FileStream fs = null;
             try
             {
                 if (m_jalridor_log) MainMod.WriteEventLog(new Exception(String.Format("Depois client = MainMod.BuildActualizacoesServerClient")), "ActualizacoesClient", "UpdateFile", "", EventLogEntryType.FailureAudit);
@@ -73,7 +75,7 @@ namespace ActualizacoesClient
                     // Do nothing
                 }
 
-                FileStream fs = new FileStream(FilePath + "_temp", FileMode.Create);
+                fs = new FileStream(FilePath + "_temp", FileMode.Create);
                 if (m_jalridor_log) MainMod.WriteEventLog(new Exception(String.Format("depois init Filestream ;filename {0} ;filesize {1}", FileName, fileLength)), "ActualizacoesClient", "UpdateFile", "", EventLogEntryType.FailureAudit);
                 
                 for (int i = 0; i < fileLength; i = i + MainMod.chunkDownloadSize)
@@ -139,11 +141,14 @@ namespace ActualizacoesClient
                 if (m_jalridor_log) MainMod.WriteEventLog(new Exception(String.Format("set datecreation", FilePath)), "ActualizacoesClient", "UpdateFile", "", EventLogEntryType.FailureAudit);
                 File.SetCreationTime(FilePath, created);
                 File.SetLastWriteTime(FilePath, write);
+                bResult = true;
                 client.Close();
                 if (m_jalridor_log) MainMod.WriteEventLog(new Exception(String.Format("close client", FilePath)), "ActualizacoesClient", "UpdateFile", "", EventLogEntryType.FailureAudit);
             }
             catch (Exception e)
             {
+                if (fs != null) fs.Dispose();
+                if (client.State != CommunicationState.Created) client.Abort();
                 try
                 {
                     if (File.Exists(FilePath + "_temp"))
@@ -175,6 +180,7 @@ namespace ActualizacoesClient
             }
             catch (Exception e)
             {
+                if (client.State != CommunicationState.Created) client.Abort();
                 MainMod.WriteEventLog(e, "SeltaVel", "getFileSizeInBytes", "", EventLogEntryType.Error);
             }
             return bResult;
@@ -196,15 +202,17 @@ namespace ActualizacoesClient
                 // Do nothing
             }
             System.Drawing.Bitmap bResult = null;
+            ActualizacoesServerClient client = null;
             try
             {
-                ActualizacoesServerClient client = MainMod.BuildActualizacoesServerClient(conf.ServerName, conf.ServerPort, conf.Timeout);
+                client = MainMod.BuildActualizacoesServerClient(conf.ServerName, conf.ServerPort, conf.Timeout);
                 bResult = client.getAppIcon(fileName);
                 client.Close();
             }
             catch
             {
-                // do nothing
+                // no icon
+                if (client != null && client.State != CommunicationState.Created) client.Abort();
             }
 
             return bResult;
@@ -221,6 +229,8 @@ namespace ActualizacoesClient
             try
             {
                 conn.Open();
+                ActualizacoesServerClient client = null;
+                FileStream fs = null;
                 try
                 {
                     String lastUpdate = "";
@@ -242,7 +252,7 @@ namespace ActualizacoesClient
                         dLastUpdate = MainMod.drdatetime(lastUpdate);
                     }
                     if (m_jalridor_log) MainMod.WriteEventLog(new Exception(String.Format(" client = MainMod.BuildActualizacoesServerClient ")), "ActualizacoesClient", "UpdateSuporte", "", EventLogEntryType.FailureAudit);
-                    ActualizacoesServerClient client = MainMod.BuildActualizacoesServerClient(conf.ServerName, conf.ServerPort, conf.Timeout);
+                    client = MainMod.BuildActualizacoesServerClient(conf.ServerName, conf.ServerPort, conf.Timeout);
                     DateTime serverDT = client.getFileDateTime("WSuporte.exe");
 
                     DateTime created = client.getFileCreatedTime(FileName);
@@ -254,7 +264,7 @@ namespace ActualizacoesClient
                     if (serverDT > dLastUpdate)
                     {
                         long fileLength = client.getFileSizeInBytes(FileName);
-                        FileStream fs = new FileStream(localFileFull, FileMode.Create);
+                        fs = new FileStream(localFileFull, FileMode.Create);
 
                         if (m_jalridor_log) MainMod.WriteEventLog(new Exception(String.Format("depois init Filestream ;filename {0} ;filesize {1}", FileName, fileLength)), "ActualizacoesClient", "UpdateSuporte", "", EventLogEntryType.FailureAudit);
                         
@@ -301,6 +311,9 @@ namespace ActualizacoesClient
                 }
                 catch (Exception e)
                 {
+                    if (fs != null) fs.Dispose();
+                    if (client != null && client.State != CommunicationState.Created) client.Abort();
+                    conn.Dispose();
                     MainMod.WriteEventLog(e, "ActualizacoesClient", "UpdateSuporte", "", EventLogEntryType.FailureAudit);
                 }
             }
@@ -352,6 +365,8 @@ namespace ActualizacoesClient
             try
             {
                 conn.Open();
+                ActualizacoesServerClient client = null;
+                FileStream fs = null;
                 try
                 {
                     String lastUpdate = "";
@@ -374,7 +389,7 @@ namespace ActualizacoesClient
                     }
                     
                     if (m_jalridor_log) MainMod.WriteEventLog(new Exception(String.Format("antes client = MainMod.BuildActualizacoesServerClient ")), "ActualizacoesClient", "UpdateClient", "", EventLogEntryType.FailureAudit);
-                    ActualizacoesServerClient client = MainMod.BuildActualizacoesServerClient(conf.ServerName, conf.ServerPort, conf.Timeout);
+                    client = MainMod.BuildActualizacoesServerClient(conf.ServerName, conf.ServerPort, conf.Timeout);
                     DateTime serverDT = client.getFileDateTime(FileName);
 
                     DateTime created = client.getFileCreatedTime(FileName);
@@ -389,7 +404,7 @@ namespace ActualizacoesClient
                         if (fileLength > 0)
                         {
                             if (m_jalridor_log) MainMod.WriteEventLog(new Exception(String.Format("antes init filestream {0}", FileName)), "ActualizacoesClient", "UpdateClient", "", EventLogEntryType.FailureAudit);
-                            FileStream fs = new FileStream(localFileFull, FileMode.Create);
+                            fs = new FileStream(localFileFull, FileMode.Create);
 
                             for (int i = 0; i < fileLength; i = i + MainMod.chunkDownloadSize)
                             {
@@ -429,6 +444,9 @@ namespace ActualizacoesClient
                 }
                 catch (Exception e)
                 {
+                    if (fs != null) fs.Dispose();
+                    if (client != null && client.State != CommunicationState.Created) client.Abort();
+                    conn.Dispose();
                     MainMod.WriteEventLog(e, "ActualizacoesClient", "UpdateClient", "", EventLogEntryType.FailureAudit);
                 }
             }

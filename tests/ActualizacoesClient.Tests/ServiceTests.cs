@@ -61,6 +61,9 @@ namespace ActualizacoesClient.Tests
             Assert.True(client.CheckUpdate(local));
             ServiceFixture.MakeApp(local, "1.3.0.0", Published);
             Assert.False(client.CheckUpdate(local));
+            // versões comparadas por número, não por texto
+            ServiceFixture.MakeApp(OnServer("App.exe"), "1.10.0.0", Published);
+            Assert.True(client.CheckUpdate(local));
 
             foreach (string name in new[] { "WSuporte.exe", "JalridorWActualizacoes.exe" })
             {
@@ -135,7 +138,7 @@ namespace ActualizacoesClient.Tests
             File.WriteAllBytes(local, new byte[10]);
 
             ActualizacoesClientSRVClient client = mService.Client();
-            client.UpdateFile(local);
+            Assert.True(client.UpdateFile(local));
             client.Close();
 
             Assert.Equal(data, File.ReadAllBytes(local));
