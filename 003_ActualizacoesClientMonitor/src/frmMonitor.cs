@@ -179,9 +179,9 @@ namespace ActualizacoesClientMonitor
         private void fswCurrentFile_Changed(object sender, FileSystemEventArgs e)
         {
             fInfo.Refresh();
-            // Whole-number division happens before the multiply, so 500 of 1000 bytes gives 0 and
-            // only reaching the full size gives 100.
-            int Percent = (int)(fInfo.Length / mFileSize) * 100;
+            // The multiply comes before the division, so 500 of 1000 bytes gives 50 and only the
+            // full size gives 100; an expected size of zero is complete at once.
+            int Percent = mFileSize == 0 ? 100 : (int)(fInfo.Length * 100 / mFileSize);
             Application.DoEvents();
 
             if (Percent == 100)
