@@ -27,13 +27,14 @@ namespace ActualizacoesClientFENLARIA {
 			// The list uses "key:text;" pairs. The first entry has an empty key, which later means
 			// no application filter.
 			lsb.Append(":Todas;");
+			SQLiteConnection lcon = new SQLiteConnection(conf.ConnectionString);
+			SQLiteDataReader lrd = null;
 			try {
-				SQLiteConnection lcon = new SQLiteConnection(conf.ConnectionString);
 				lcon.Open();
 				SQLiteCommand lcmd = new SQLiteCommand();
 				lcmd.Connection = lcon;
 				lcmd.CommandText = "Select distinct App from UpdateLog Order By App";
-				SQLiteDataReader lrd = lcmd.ExecuteReader();
+				lrd = lcmd.ExecuteReader();
 				while (lrd.Read()) {
 					lsb.AppendFormat("{0}:{1};", lrd["App"].ToString(), lrd["App"].ToString());
 				}
@@ -41,7 +42,11 @@ namespace ActualizacoesClientFENLARIA {
 				lrd.Dispose();
 				lcon.Close();
 				lcon.Dispose();
-			} catch { }
+			} catch (Exception ex) {
+				if (lrd != null) lrd.Dispose();
+				lcon.Dispose();
+				MessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+			}
 			ecboAplic.Lista = lsb.ToString();
 			ecboAplic.onSelClick += new eCombo.onSelClickEventHandler(ecboAplic_onSelClick);
 			// Runs the handler directly so the list is filled on open with the current selection.
@@ -52,9 +57,10 @@ namespace ActualizacoesClientFENLARIA {
 		// Carregar o histórico da aplicação selecionada
 		private void ecboAplic_onSelClick(object Sender, string Chave) {
 			eLvwLog.Items.Clear();
+			SQLiteConnection lcon = new SQLiteConnection(conf.ConnectionString);
+			SQLiteDataReader lrd = null;
 			try {
 
-				SQLiteConnection lcon = new SQLiteConnection(conf.ConnectionString);
 				lcon.Open();
 				SQLiteCommand lcmd = new SQLiteCommand();
 				lcmd.Connection = lcon;
@@ -69,7 +75,7 @@ namespace ActualizacoesClientFENLARIA {
 				}
 				lsb.AppendLine("Order By App, DateUpdated");
 				lcmd.CommandText = lsb.ToString();
-				SQLiteDataReader lrd = lcmd.ExecuteReader();
+				lrd = lcmd.ExecuteReader();
 				while (lrd.Read()) {
 					string numR = lrd["NumRegisto"].ToString();
 					// Each item is keyed by NumRegisto, so the following setColumnValue calls find
@@ -83,7 +89,11 @@ namespace ActualizacoesClientFENLARIA {
 				lrd.Dispose();
 				lcon.Close();
 				lcon.Dispose();
-			} catch { }
+			} catch (Exception ex) {
+				if (lrd != null) lrd.Dispose();
+				lcon.Dispose();
+				MessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+			}
 
 		}
 
@@ -97,10 +107,10 @@ namespace ActualizacoesClientFENLARIA {
 				DialogResult lresult = MessageBox.Show("Eliminar os Registos Selecionados?", "Eliminação do Histórico", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
 				if (lresult == DialogResult.OK) {
 					Cursor = Cursors.WaitCursor;
+					SQLiteConnection lcon = new SQLiteConnection(conf.ConnectionString);
+					SQLiteCommand lcmd = new SQLiteCommand();
 					try {
-						SQLiteConnection lcon = new SQLiteConnection(conf.ConnectionString);
 						lcon.Open();
-						SQLiteCommand lcmd = new SQLiteCommand();
 						lcmd.Connection = lcon;
 						lcmd.CommandText = "Delete from UpdateLog Where NumRegisto=@NumRegisto";
 						lcmd.Parameters.Add("@NumRegisto", DbType.Int64);
@@ -114,6 +124,8 @@ namespace ActualizacoesClientFENLARIA {
 						lcon.Close();
 						lcon.Dispose();
 					} catch (Exception ex) {
+						lcmd.Dispose();
+						lcon.Dispose();
 						MessageBox.Show(ex.Message, "Eliminação do Histórico", MessageBoxButtons.OK, MessageBoxIcon.Error);
 					}
 					// atualizar lista
