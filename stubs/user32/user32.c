@@ -1,6 +1,6 @@
 /* Stand-in for Windows' user32.dll, so the library's window calls run off Windows.
    It answers as a desktop with no windows: EnumWindows calls back for none, and every
-   other call returns 0 / false. Built by 001_MimeVio/MimeVio.csproj into the install
+   other call returns 0 / false. Built by MimeVio/MimeVio.csproj into the install
    folder as libuser32.so; MimeVio.dll.config maps user32.dll to it. */
 #include <stddef.h>
 
