@@ -141,7 +141,7 @@ namespace MimeVio
 
 
                 uint procId = 0;
-                uint threadId = GetWindowThreadProcessId(hWnd, out procId);
+                GetWindowThreadProcessId(hWnd, out procId);
 
                 // The process may have exited since its window was listed; such windows are skipped.
                 Process proc = null;
@@ -153,20 +153,20 @@ namespace MimeVio
                 {
 
                 }
-                string filename_x = "";
+                string processFileName = "";
                 if (proc != null)
                 {
                     // MainModule can throw for processes of a different bitness or without access
                     // rights; the empty catch skips such windows.
                     try
                     {
-                        filename_x = proc.MainModule.FileName;
+                        processFileName = proc.MainModule.FileName;
 
-                        if (filename_x.ToLower().Equals(filename.ToLower()))
+                        if (processFileName.ToLower().Equals(filename.ToLower()))
                         {
                             // This asks the window to close rather than killing its process, and
                             // the loop does not wait for the process to exit.
-                            SendMessage(hWnd, ActualizacoesClientDLL.WM_CLOSE, (int)0, (int)0);
+                            SendMessage(hWnd, WM_CLOSE, 0, 0);
                         }
 
                     }
@@ -193,31 +193,24 @@ namespace MimeVio
 
 
             Bitmap icon = null;
-            Exception ex;
             try
             {
                 // The icon is requested by bare name plus .exe, so C:\App\Foo.dll asks for
                 // Foo.exe.
                 icon = client.getAppIcon(string.Format("{0}.exe", filename));
             }
-            catch (Exception ex2)
+            catch (Exception ex)
             {
                 // A failed icon request is reported, but the confirmation dialog still opens, with
                 // icon left null.
-                ex = ex2;
-                string message = ex.Message;
-                string caption = "GetAppIcon";
-                MessageBoxButtons buttons = MessageBoxButtons.OK;
-                MessageBoxIcon icon2 = MessageBoxIcon.Hand;
-                MessageBox.Show(message, caption, buttons, icon2);
+                MessageBox.Show(ex.Message, "GetAppIcon", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
 
             // The return value is -1 once the update request was sent, and 0 when the user
             // declined or a step threw.
-            int num = 0;
+            int iResult = 0;
             frmConfirma frmConfirma = new frmConfirma(filename, "Foi detectada uma nova versão da aplicação:", parentHwnd, icon);
-            DialogResult value = frmConfirma.ShowDialog();
-            if (value == DialogResult.OK)
+            if (frmConfirma.ShowDialog() == DialogResult.OK)
             {
                 // Running copies of fileName are asked to close before the service is asked to
                 // replace it.
@@ -283,21 +276,16 @@ namespace MimeVio
                         }
                     }
 
-                    num = -1;
+                    iResult = -1;
                 }
-                catch (Exception ex2)
+                catch (Exception ex)
                 {
-                    ex = ex2;
-                    string message = ex.Message;
-                    string caption = "Instantiate Client and Start Update";
-                    MessageBoxButtons buttons = MessageBoxButtons.OK;
-                    MessageBoxIcon icon2 = MessageBoxIcon.Hand;
-                    MessageBox.Show(message, caption, buttons, icon2);
+                    MessageBox.Show(ex.Message, "Instantiate Client and Start Update", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
             }
             //se o resultado da função ShowDialog é DialogResult.OK então inicia a aplicação de atualização
 
-            return num;
+            return iResult;
         }
 
         /// <summary>
@@ -308,7 +296,7 @@ namespace MimeVio
         {
             Bitmap icon = client.getAppIcon("wsuporte.exe");
 
-            int num = 0;
+            int iResult = 0;
             frmConfirma frmConfirma = new frmConfirma("Suporte de Aplicações", "Foi detetada uma nova versão do Suporte da Aplicação", parentHwnd, icon);
             var result = frmConfirma.ShowDialog();
             if (result == DialogResult.OK)
@@ -337,10 +325,10 @@ namespace MimeVio
 
                 if (m_jalridor_log) MainMod.WriteEventLog(new Exception("depois do espera 2000"), "ActualizacoesClientDLL", "startWSuporteUpdate", "", EventLogEntryType.FailureAudit);
 
-                num = -1;
+                iResult = -1;
 
             }
-            return num;
+            return iResult;
         }
 
         /// <summary>
@@ -351,7 +339,7 @@ namespace MimeVio
         {
             Bitmap icon = client.getAppIcon("JalridorWActualizacoes.exe");
 
-            int num = 0;
+            int iResult = 0;
             frmConfirma frmConfirma = new frmConfirma("Cliente de Atualizações", "Foi detetada uma nova versão do Cliente de Atualizações", parentHwnd, icon);
             var result = frmConfirma.ShowDialog();
             if (result == DialogResult.OK)
@@ -395,10 +383,10 @@ namespace MimeVio
 
                 if (m_jalridor_log) MainMod.WriteEventLog(new Exception("depois UpdateClientAsync espera 2000"), "ActualizacoesClientDLL", "startClientUpdate", "", EventLogEntryType.FailureAudit);
 
-                num = -1;
+                iResult = -1;
 
             }
-            return num;
+            return iResult;
         }
 
         //main function que chama o web service client.CheckUpdate(FilePath)
