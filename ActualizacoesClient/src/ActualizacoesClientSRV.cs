@@ -4,14 +4,14 @@ using System.Diagnostics;
 using System.IO;
 using System.Reflection;
 using System.ServiceModel;
-using ActualizacoesClient;
 using MimeVio;
 using MimeVio.ActualizacoesServer;
 namespace ActualizacoesClient
 {
     public class ActualizacoesClientSRV : IActualizacoesClientSRV
     {
-        private bool m_jalridor_log = false; ClientConfig conf = new ClientConfig();
+        private bool m_jalridor_log = false;
+        ClientConfig conf;
 
         public ActualizacoesClientSRV()
         {
@@ -169,13 +169,13 @@ namespace ActualizacoesClient
 
         public long getFileSizeInBytes(String FilePath)
         {
-            long bResult = -1;
+            long lResult = -1;
 
             ActualizacoesServerClient client = MainMod.BuildActualizacoesServerClient(conf.ServerName, conf.ServerPort, conf.Timeout);
             try
             {
                 String FileName = Path.GetFileName(FilePath);
-                bResult = client.getFileSizeInBytes(FileName);
+                lResult = client.getFileSizeInBytes(FileName);
                 client.Close();
             }
             catch (Exception e)
@@ -183,7 +183,7 @@ namespace ActualizacoesClient
                 if (client.State != CommunicationState.Created) client.Abort();
                 MainMod.WriteEventLog(e, "SeltaVel", "getFileSizeInBytes", "", EventLogEntryType.Error);
             }
-            return bResult;
+            return lResult;
         }
         
         public System.Drawing.Bitmap getAppIcon(string fileName)
@@ -220,7 +220,7 @@ namespace ActualizacoesClient
 
         public int UpdateSuporte()
         {
-            int bResult = 0;
+            int iResult = 0;
             bool fDownload = false;
             String FileName = "WSuporte.exe";
 
@@ -237,7 +237,7 @@ namespace ActualizacoesClient
                     SQLiteCommand cmd = new SQLiteCommand();
                     cmd.Connection = conn;
                     cmd.CommandText = "Select DateUpdated from UpdateLog Where App=@AppID Order by DateUpdated Desc Limit 1";
-                    cmd.Parameters.Add("@AppID", System.Data.DbType.String).Value = "WSuporte.exe";
+                    cmd.Parameters.Add("@AppID", System.Data.DbType.String).Value = FileName;
                     SQLiteDataReader dr = cmd.ExecuteReader();
                     if (dr.Read())
                     {
@@ -253,7 +253,7 @@ namespace ActualizacoesClient
                     }
                     if (m_jalridor_log) MainMod.WriteEventLog(new Exception(String.Format(" client = MainMod.BuildActualizacoesServerClient ")), "ActualizacoesClient", "UpdateSuporte", "", EventLogEntryType.FailureAudit);
                     client = MainMod.BuildActualizacoesServerClient(conf.ServerName, conf.ServerPort, conf.Timeout);
-                    DateTime serverDT = client.getFileDateTime("WSuporte.exe");
+                    DateTime serverDT = client.getFileDateTime(FileName);
 
                     DateTime created = client.getFileCreatedTime(FileName);
                     DateTime write = client.getFileDateTime(FileName);
@@ -303,7 +303,7 @@ namespace ActualizacoesClient
                         if (m_jalridor_log) MainMod.WriteEventLog(new Exception(String.Format("antes JalridorServiceUpdater.exe ; {0}",args)), "ActualizacoesClient", "UpdateSuporte", "", EventLogEntryType.FailureAudit);
                         pr.WaitForExit();
                         if (m_jalridor_log) MainMod.WriteEventLog(new Exception(String.Format("depois JalridorServiceUpdater.exe ;")), "ActualizacoesClient", "UpdateSuporte", "", EventLogEntryType.FailureAudit);
-                        bResult = -1;
+                        iResult = -1;
                     }
                     
                     conn.Close();
@@ -321,7 +321,7 @@ namespace ActualizacoesClient
             {
                 MainMod.WriteEventLog(e, "ActualizacoesClient", "UpdateSuporte", "", EventLogEntryType.FailureAudit);
             }
-            return bResult;
+            return iResult;
         }
 
         public string getTempPath()
@@ -356,7 +356,7 @@ namespace ActualizacoesClient
 
         public int UpdateClient()
         {
-            int bResult = 0;
+            int iResult = 0;
             bool fDownload = false;
             String FileName = "JalridorWActualizacoes.exe";
             
@@ -437,7 +437,7 @@ namespace ActualizacoesClient
                         if (m_jalridor_log) MainMod.WriteEventLog(new Exception(String.Format("start JalridorServiceUpdater.exe {0}", args)), "ActualizacoesClient", "UpdateClient", "", EventLogEntryType.FailureAudit);
 
                         Process.Start(sFile, args);
-                        bResult = -1;
+                        iResult = -1;
                     }
                     conn.Close();
                     conn.Dispose();
@@ -454,7 +454,7 @@ namespace ActualizacoesClient
             {
                 MainMod.WriteEventLog(e, "ActualizacoesClient", "UpdateClient", "", EventLogEntryType.FailureAudit);
             }
-            return bResult;
+            return iResult;
         }
     }
 }
