@@ -7,7 +7,7 @@ using Xunit;
 
 namespace ActualizacoesClient.Tests
 {
-    // J5: as definições na base de dados partilhada (ActualizacoesClient.db)
+    // As definições na base de dados partilhada (ActualizacoesClient.db)
     public class ClientConfigTests
     {
         static string DbPath()

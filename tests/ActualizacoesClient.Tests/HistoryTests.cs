@@ -9,7 +9,7 @@ using Xunit;
 
 namespace ActualizacoesClient.Tests
 {
-    // J8: a janela do histórico sobre linhas de UpdateLog escritas pelo teste
+    // A janela do histórico sobre linhas de UpdateLog escritas pelo teste
     public class HistoryTests
     {
         static T Field<T>(Form form, string name)

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace ActualizacoesClient.Tests
 {
-    // J7: a janela de progresso, arrancada por MainMod.startMonitor a partir da pasta de instalação.
+    // A janela de progresso, arrancada por MainMod.startMonitor a partir da pasta de instalação.
     // O ficheiro do ícone é apagado quando a janela fecha.
     public class MonitorTests
     {

@@ -11,7 +11,7 @@ using Xunit;
 
 namespace ActualizacoesClient.Tests
 {
-    // J6: o serviço tal como Program/SeltaVel o aloja, chamado pelo cliente da biblioteca
+    // O serviço tal como Program/SeltaVel o aloja, chamado pelo cliente da biblioteca
     public class ServiceTests : IClassFixture<ServiceFixture>
     {
         static readonly DateTime Published = new DateTime(2026, 6, 1, 10, 0, 0);
@@ -76,7 +76,7 @@ namespace ActualizacoesClient.Tests
             client.Close();
         }
 
-        // J1: a biblioteca tal como a aplicação a usa
+        // A biblioteca tal como a aplicação a usa
         [Fact]
         public void CheckForUpdateTellsAnOlderBuildFromTheSameBuild()
         {
@@ -95,7 +95,7 @@ namespace ActualizacoesClient.Tests
             }
         }
 
-        // J2: Modulo.dll pede o ícone Modulo.exe, que o servidor não tem; a atualização segue sem ícone
+        // Modulo.dll pede o ícone Modulo.exe, que o servidor não tem; a atualização segue sem ícone
         [Fact]
         public void StartUpdateWithoutIconReplacesTheFileAfterConfirmation()
         {
